@@ -100,6 +100,8 @@ namespace simplechanger
 
         private void Form1_Load(object sender, EventArgs e)
         {
+            if (this.ShowInTaskbar) return; // already loaded: under Mono, ShowInTaskbar = true below raises Load again
+
             try
             {
                 generalInit();
@@ -264,7 +266,7 @@ namespace simplechanger
                 ps.Logfont = lf[i];
                 try
                 {
-                    ps.Font = Font.FromLogFont(ps.Logfont);
+                    ps.Font = ClassFontChange.logfontToFont(ps.Logfont);
                 }
                 catch
                 {
@@ -612,7 +614,7 @@ namespace simplechanger
         {
             try
             {
-                ClassFontChange.defaultFont = Font.FromLogFont(ClassFontChange.getWindowMetricsLogfonts(ClassFontChange.WindowMetricsLocal.Backup)[1]);
+                ClassFontChange.defaultFont = ClassFontChange.logfontToFont(ClassFontChange.getWindowMetricsLogfonts(ClassFontChange.WindowMetricsLocal.Backup)[1]);
             }
             catch { }
         }
@@ -1084,7 +1086,7 @@ namespace simplechanger
             {
                 try
                 {
-                    Font f = Font.FromLogFont(lf[i]);
+                    Font f = ClassFontChange.logfontToFont(lf[i]);
                     panelStructArray[i].originalFontNames = ClassFontChange.getFontFullName(f);
                 }
                 catch { }

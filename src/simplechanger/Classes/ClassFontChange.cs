@@ -24,10 +24,10 @@ namespace simplechanger {
         //Others
         public static string[] keyOthers = new string[] { "IconSpacing", "IconVerticalSpacing", "MenuHeight", "CaptionHeight", "ScrollHeight", "ScrollWidth" };
 
-        public static int[] minimumOthers = new int[] { 1818504805, 108, 0, 2490112, 671105056, 671088640 };
-        public static int[] maximumOthers = new int[] { 167772160, 167772160, 167772160, 167772160, -1275068416, -1275068416 };
-        public static int[] defaultOthers = new int[] { 1509949440, 1509949440, 1677721600, 1677721600, 1258291200, 1258291200 };
-        public static int[] stepOthers = new int[] { 318767104, 369098752, 285212672, 285212672, -251658240, -234881025 };
+        public static int[] minimumOthers = new int[] { 40, 40, 10, 10, 10, 10 };
+        public static int[] maximumOthers = new int[] { 180, 180, 90, 90, 100, 100 };
+        public static int[] defaultOthers = new int[] { 75, 75, 19, 22, 17, 17 };
+        public static int[] stepOthers = new int[] { -15, -15, -15, -15, -15, -15 };
 
         public const int minFontSize = 7;
         public const int maxFontSize = 32;
@@ -326,6 +326,14 @@ namespace simplechanger {
             result.lfFaceName = Encoding.Unicode.GetString(fontNameByte).TrimEnd('\0');
 
             return result;
+        }
+
+        public static Font logfontToFont(LOGFONT logfont) {
+            FontStyle style = logfont.lfWeight > 400 ? FontStyle.Bold : FontStyle.Regular;
+            if (logfont.lfItalic != 0) {
+                style |= FontStyle.Italic;
+            }
+            return new Font(logfont.lfFaceName, Math.Abs(logfont.lfHeight) * 72f / 96f, style, GraphicsUnit.Point);
         }
 
         public static byte[] logfontToByteArray (LOGFONT logfont) {

@@ -197,7 +197,7 @@ namespace simplechanger
                     {
                         mItem.Text = DictClass.langDict[mItem.Name];
                     }
-                    if (mItem.HasDropDown)
+                    if (mItem.HasDropDownItems)
                     {
                         applyLangDictForStripItems(mItem.DropDownItems);
                     }
@@ -260,7 +260,7 @@ namespace simplechanger
                     {
                         addItemToLangDictOrig(item.Name, item.Text);
                     }
-                    if (mItem.HasDropDown)
+                    if (mItem.HasDropDownItems)
                     {
                         addStripItems(mItem.DropDownItems);
                     }
