@@ -19,6 +19,7 @@ namespace simplechanger.Tests {
     public class App : IDisposable {
         public Form1 Form;
         readonly Thread thread;
+        Control invoker; // calls reach the UI thread through it: Mono may leave Form1 without a handle after ShowInTaskbar recreates it
 
         public App() {
             // actionTick plays a sound: without a sound card ALSA's null device takes it (else Mono's player spins)
@@ -30,6 +31,8 @@ namespace simplechanger.Tests {
 
             ManualResetEvent shown = new ManualResetEvent(false);
             thread = new Thread(() => {
+                invoker = new Control();
+                invoker.CreateControl();
                 Form = new Form1();
                 Form.Shown += (s, e) => shown.Set();
                 Application.Run(Form);
@@ -56,9 +59,9 @@ namespace simplechanger.Tests {
 
         // Runs on the UI thread; a dialog left open past the time limit is described and closed, and the test fails.
         public T Ui<T>(Func<T> func) {
-            IAsyncResult result = Form.BeginInvoke(func);
+            IAsyncResult result = invoker.BeginInvoke(func);
             if (!result.AsyncWaitHandle.WaitOne(60000)) {
-                string open = (string)Form.Invoke(new Func<string>(() => {
+                string open = (string)invoker.Invoke(new Func<string>(() => {
                     Form[] forms = Application.OpenForms.Cast<Form>().Where(f => f != Form).ToArray();
                     string text = string.Join(" | ", forms.Select(f => f.GetType().Name + ": " + Describe(f)));
                     foreach (Form f in forms) f.Close();
@@ -66,7 +69,7 @@ namespace simplechanger.Tests {
                 }));
                 throw new TimeoutException("still open: " + open);
             }
-            return (T)Form.EndInvoke(result);
+            return (T)invoker.EndInvoke(result);
         }
 
         public void Ui(Action action) {
