@@ -54,13 +54,14 @@ namespace simplechanger.Tests {
             return ClassFontChange.logfontToByteArray(lf);
         }
 
-        string AnswerMessage(string button) {
-            string text = null;
+        // Answers the next FormMessage with the named button; the box returned gets its "title: text".
+        static string[] AnswerMessage(string button) {
+            string[] message = new string[1];
             App.Answer<FormMessage>(m => {
-                text = App.Get<Label>(m, "lbTitle").Text + ": " + App.Get<Label>(m, "lbText").Text;
+                message[0] = App.Get<Label>(m, "lbTitle").Text + ": " + App.Get<Label>(m, "lbText").Text;
                 App.Click(m, button);
             });
-            return text;
+            return message;
         }
 
         [Fact]
@@ -143,8 +144,8 @@ namespace simplechanger.Tests {
 
         [Fact]
         public void ApplyWritesChangesInWindowsFormat() {
-            string message = app.Ui(() => { string text = null; App.Answer<FormMessage>(m => { text = App.Get<Label>(m, "lbText").Text; App.Click(m, "okButton"); }); Click("applyMenu"); return text; });
-            Assert.Contains("No change", message);
+            string[] message = app.Ui(() => { string[] answered = AnswerMessage("okButton"); Click("applyMenu"); return answered; });
+            Assert.Contains("No change", message[0]);
 
             byte[] before = (byte[])App.WindowMetrics("MenuFont");
             app.Ui(() => {
@@ -226,7 +227,8 @@ namespace simplechanger.Tests {
         [Fact]
         public void RestoreWritesTheBackupBack() {
             App.SetWindowMetrics("MenuHeight", "-600");
-            string question = app.Ui(() => { string text = AnswerMessage("yesButton"); Click("restoreFontsAndRestartMenu"); return text; });
+            string[] question = app.Ui(() => { string[] answered = AnswerMessage("yesButton"); Click("restoreFontsAndRestartMenu"); return answered; });
+            Assert.Equal("Are you sure?: Restore Fonts and Restart PC", question[0]);
             Assert.Equal("-285", App.WindowMetrics("MenuHeight"));
         }
 
@@ -270,8 +272,7 @@ namespace simplechanger.Tests {
             string accepted = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             File.WriteAllText(refused, "viewMenu = Ansicht");
             File.WriteAllText(accepted, "restoreFontsAndRestartMenu = Wiederherstellen" + Environment.NewLine + "fontsMenu = Fonts2");
-            string[] lbNumbers = new string[3];
-            string[] imports = new string[2];
+            string filtered = null, refusedImport = null, acceptedImport = null;
 
             try {
                 app.Ui(() => {
@@ -293,7 +294,7 @@ namespace simplechanger.Tests {
                         Assert.True(App.Get<ToolStripMenuItem>(t, "saveAndApplyMenu").Enabled);
 
                         App.Get<ToolStripTextBox>(t, "toolStripTextBox1").Text = "Editieren";
-                        lbNumbers[0] = App.Get<ToolStripStatusLabel>(t, "lbNumber").Text;
+                        filtered = App.Get<ToolStripStatusLabel>(t, "lbNumber").Text;
                         int edited = grid.Rows.Cast<DataGridViewRow>().Count(r => (string)r.Cells[1].Value != (string)r.Cells[2].Value);
                         App.Get<ToolStripMenuItem>(t, "editedMenu").PerformClick();
                         Assert.Equal(edited, visible());
@@ -304,10 +305,10 @@ namespace simplechanger.Tests {
 
                         App.AnswerFile(refused);
                         App.Click(t, "importMenu");
-                        imports[0] = App.Get<ToolStripStatusLabel>(t, "lbId").Text;
+                        refusedImport = App.Get<ToolStripStatusLabel>(t, "lbId").Text;
                         App.AnswerFile(accepted);
                         App.Click(t, "importMenu");
-                        imports[1] = App.Get<ToolStripStatusLabel>(t, "lbId").Text;
+                        acceptedImport = App.Get<ToolStripStatusLabel>(t, "lbId").Text;
 
                         Thread.Sleep(1100);
                         App.Click(t, "saveMenu");
@@ -324,9 +325,9 @@ namespace simplechanger.Tests {
                     Click("translateMenu");
                 });
 
-                Assert.Equal("1", lbNumbers[0].Split('/')[1]);
-                Assert.Equal("Not recognized", imports[0]);
-                Assert.Equal("Imported: 1", imports[1]);
+                Assert.Equal("1", filtered.Split('/')[1]);
+                Assert.Equal("Not recognized", refusedImport);
+                Assert.Equal("Imported: 1", acceptedImport);
                 Assert.Equal("Sicht", app.Ui(() => App.Get<ToolStripMenuItem>(form, "viewMenu").Text));
                 Assert.Equal("Wiederherstellen", app.Ui(() => App.Get<ToolStripMenuItem>(form, "restoreFontsAndRestartMenu").Text));
                 Assert.Equal("Schriftarten", app.Ui(() => App.Get<ToolStripMenuItem>(form, "fontsMenu").Text));
@@ -375,13 +376,13 @@ namespace simplechanger.Tests {
         public void AboutRefusesAWrongKeyAndKeepsTheTrial() {
             byte[] trial = App.TrialRecord();
             string[] states = new string[2];
-            string refusal = null;
+            string[] refusal = null;
             app.Ui(() => {
                 App.Answer<FormAbout>(a => {
                     App.Get<TabControl>(a, "tabControl1").SelectedIndex = (int)AboutEnum.Activation;
                     states[0] = App.Get<Label>(a, "lbState").Text;
                     App.Get<TextBox>(a, "keyTextBox").Text = "MEJYB-RFXKH-AUPDC-ZNGLT-MEJY";
-                    App.Answer<FormMessage>(m => { refusal = App.Get<Label>(m, "lbText").Text; App.Click(m, "okButton"); });
+                    refusal = AnswerMessage("okButton");
                     App.Click(a, "activateButton");
                     states[1] = App.Get<Label>(a, "lbState").Text;
                     a.Close();
@@ -390,7 +391,7 @@ namespace simplechanger.Tests {
             });
             Assert.Equal("Trial: 31 Day(s)", states[0]);
             Assert.Equal(states[0], states[1]);
-            Assert.Equal("Not activated", refusal);
+            Assert.Equal("Activate: Not activated", refusal[0]);
             Assert.Equal(trial, App.TrialRecord());
             Assert.True(ClassKey.activated);
         }
