@@ -7,6 +7,7 @@ namespace simplechanger {
 
     public partial class FormFontDialog : Form {
         Font startFont = ClassFontChange.defaultFont;
+        Font sampleFont;
         bool initOk;
 
         static Properties.Settings savedSettings = Properties.Settings.Default;
@@ -76,7 +77,10 @@ namespace simplechanger {
                 return;
             }
 
-            sampleTextBox.Font = getSelectedFont();
+            Font oldSampleFont = sampleFont;
+            sampleFont = getSelectedFont();
+            sampleTextBox.Font = sampleFont;
+            oldSampleFont?.Dispose();
         }
 
 

@@ -55,6 +55,7 @@ namespace simplechanger {
             if(formMessage.ShowDialog() == DialogResult.Yes) {
                 Clipboard.SetText(exc.ToString());
             }
+            formMessage.Dispose();
         }
 
     }

@@ -27,6 +27,9 @@ namespace simplechanger {
 
 
         private void showRows() {
+            for(int i = previewLayoutPanel.Controls.Count - 1; i >= 0; i--) {
+                previewLayoutPanel.Controls[i].Dispose();
+            }
             previewLayoutPanel.Controls.Clear();
 
             foreach(PanelStruct ps in Form1.panelStructArray) {

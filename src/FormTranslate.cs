@@ -132,7 +132,7 @@ namespace simplechanger {
 
             foreach(string line in langText.Split(Environment.NewLine.ToCharArray())) {
                 try {
-                    string[] lineArray = line.Split("=".ToCharArray());
+                    string[] lineArray = line.Split("=".ToCharArray(), 2);
 
                     if(lineArray.Count() != 2) {
                         continue;
@@ -505,6 +505,7 @@ namespace simplechanger {
             FormMessage fmsg = new FormMessage("Do you want to save changes?", "", true, this);
             fmsg.ShowDialog();
             DialogResult result = fmsg.DialogResult;
+            fmsg.Dispose();
 
             if(result == DialogResult.Yes) {
                 saveCurrentToFile();
@@ -596,7 +597,7 @@ namespace simplechanger {
 
                 foreach(string line in lines) {
                     try {
-                        string[] lineArray = line.Split("=".ToCharArray());
+                        string[] lineArray = line.Split("=".ToCharArray(), 2);
 
                         if(lineArray.Count() != 2) {
                             continue;

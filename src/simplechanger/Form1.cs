@@ -232,7 +232,7 @@ namespace simplechanger
 
                 otherStructArray[i].PictureBox.BackColor = this.BackColor;
             }
-            rk.Close();
+            rk?.Close();
         }
 
         private int numericUpDownValueCheck(NumericUpDown upDown, int value)
@@ -566,25 +566,28 @@ namespace simplechanger
             {
                 int currentRowcount = (int)((LinkLabel)sender).Tag;
 
-                FormFontDialog form = new FormFontDialog(panelStructArray[currentRowcount].Font);
-                form.StartPosition = FormStartPosition.CenterParent;
-                form.ShowDialog(this);
-
-                if (form.DialogResult == DialogResult.OK)
+                using (FormFontDialog form = new FormFontDialog(panelStructArray[currentRowcount].Font))
                 {
-                    if (form.Tag == null)
-                    {
-                        return;
-                    }
+                    form.StartPosition = FormStartPosition.CenterParent;
+                    form.ShowDialog(this);
 
-                    if (!(form.Tag is Font))
+                    if (form.DialogResult == DialogResult.OK)
                     {
-                        return;
-                    }
+                        if (form.Tag == null)
+                        {
+                            return;
+                        }
 
-                    panelStructArray[currentRowcount].Font = form.Tag as Font;
-                    panelStructArray[currentRowcount].Font.ToLogFont(panelStructArray[currentRowcount].Logfont);
-                    showFontData();
+                        if (!(form.Tag is Font))
+                        {
+                            return;
+                        }
+
+                        panelStructArray[currentRowcount].Font = form.Tag as Font;
+                        panelStructArray[currentRowcount].Logfont = new LOGFONT();
+                        panelStructArray[currentRowcount].Font.ToLogFont(panelStructArray[currentRowcount].Logfont);
+                        showFontData();
+                    }
                 }
             }
             catch (Exception ex)

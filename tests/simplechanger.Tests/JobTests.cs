@@ -130,6 +130,20 @@ namespace simplechanger.Tests {
             });
             Assert.All(app.Ui(() => Rows()), row => Assert.Equal("DejaVu Serif, 12pt, Bold", row));
             Assert.Equal(new[] { false, true, true, true, true, true }, app.Ui(() => Marked()));
+
+            // the copied row changed afterwards leaves the pasted rows as they were
+            app.Ui(() => {
+                App.Answer<FormFontDialog>(d => {
+                    App.Get<ListBox>(d, "fontListBox").SelectedItem = "DejaVu Sans Mono";
+                    App.Click(d, "okButton");
+                });
+                App.Raise(Form1.panelStructArray[0].LinkLabel, "OnClick");
+                AnswerMessage("yesButton");
+                Click("applyMenu");
+            });
+            Func<string, string> face = name => Encoding.Unicode.GetString((byte[])App.WindowMetrics(name), 28, 64).TrimEnd('\0');
+            Assert.Equal("DejaVu Sans Mono", face("CaptionFont"));
+            Assert.Equal("DejaVu Serif", face("MessageFont"));
         }
 
         [Fact]
@@ -200,6 +214,12 @@ namespace simplechanger.Tests {
 
             app.Ui(() => { Click("othersMenu"); Click("reloadOthersMenu"); });
             Assert.Equal(20, app.Ui(() => Other(2).Value));
+
+            // with no WindowMetrics key, both pages fall back to the defaults
+            Registry.CurrentUser.DeleteSubKeyTree(ClassFontChange.srcPath);
+            app.Ui(() => { Click("reloadOthersMenu"); Click("fontsMenu"); Click("reloadFontsMenu"); });
+            Assert.Equal(19, app.Ui(() => Other(2).Value));
+            Assert.Equal(ClassFontChange.getFontFullName(ClassFontChange.defaultFont), app.Ui(() => Rows()[1]));
         }
 
         [Fact]

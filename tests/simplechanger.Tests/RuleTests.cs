@@ -76,7 +76,7 @@ namespace simplechanger.Tests {
                 Assert.Equal("Menü", LangClass.getTextFromDict("Menu"));
                 Assert.Equal("Neu laden", LangClass.getTextFromDict("Reload"));
                 Assert.Equal("Icon", LangClass.getTextFromDict("Icon"));
-                Assert.Equal("Bold", LangClass.getTextFromDict("Bold"));
+                Assert.Equal("a = b", LangClass.getTextFromDict("Bold"));
                 Assert.Equal("Title bar", LangClass.getTextFromDict("Title bar"));
                 Assert.False(DictClass.langDictOther.ContainsKey("unknownKey"));
                 Assert.Equal("Text missing", LangClass.getTextFromDict("unknownKey"));

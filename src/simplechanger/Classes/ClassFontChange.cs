@@ -38,7 +38,7 @@ namespace simplechanger {
 
         public static string[] concurrentAppNames = new string[] { "Advanced System Font Changer", "System Font Size Changer", "System Font Bold", "Desktop Icon Spacing", "Simple System Font Changer" };
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", SetLastError = true)]
         static extern bool QueryFullProcessImageName
             (
                 [In]      IntPtr hProcess,
@@ -47,7 +47,7 @@ namespace simplechanger {
                 [In, Out] ref int size
             );
 
-        [DllImport("kernel32.dll")]
+        [DllImport("kernel32.dll", SetLastError = true)]
         static extern IntPtr OpenProcess
             (
                 ProcessAccessFlags dwDesiredAccess,
@@ -146,6 +146,7 @@ namespace simplechanger {
         public static string GetExecutablePathAboveVista(int ProcessId) {
             StringBuilder buffer = new StringBuilder(1024);
             IntPtr hprocess = OpenProcess(ProcessAccessFlags.QueryLimitedInformation, false, ProcessId);
+            int lastError = Marshal.GetLastWin32Error();
             if (hprocess != IntPtr.Zero) {
                 try {
                     int size = buffer.Capacity;
@@ -153,11 +154,12 @@ namespace simplechanger {
                         String result = buffer.ToString();
                         return result;
                     }
+                    lastError = Marshal.GetLastWin32Error();
                 } finally {
                     CloseHandle(hprocess);
                 }
             }
-            throw new System.ComponentModel.Win32Exception(Marshal.GetLastWin32Error());
+            throw new System.ComponentModel.Win32Exception(lastError);
         }
 
 
@@ -176,8 +178,8 @@ namespace simplechanger {
                 dst.SetValue(valuename, src.GetValue(valuename), src.GetValueKind(valuename));
 
             foreach (string subkeyname in src.GetSubKeyNames())
-                using (RegistryKey srcSubkey = src.OpenSubKey(subkeyname, false)) {
-                    RegistryKey dstSubkey = dst.CreateSubKey(subkeyname);
+                using (RegistryKey srcSubkey = src.OpenSubKey(subkeyname, false))
+                using (RegistryKey dstSubkey = dst.CreateSubKey(subkeyname)) {
                     CopyTo(srcSubkey, dstSubkey);
                 }
         }
@@ -276,7 +278,7 @@ namespace simplechanger {
                 }
 
             }
-            reg.Close();
+            reg?.Close();
             return logfonts;
         }
 
@@ -409,6 +411,7 @@ namespace simplechanger {
             if (formMessage.DialogResult == DialogResult.Yes) {
                 result = true;
             }
+            formMessage.Dispose();
 
             return result;
         }

@@ -51,8 +51,9 @@ namespace simplechanger {
         public static Image addBorderInside(Image image, Color color) {
             try {
                 var bmp = new Bitmap(image);
-                using (var g = Graphics.FromImage(bmp)) {
-                    g.DrawRectangle(new Pen(color), 0, 0, image.Width - 1, image.Height - 1);
+                using (var g = Graphics.FromImage(bmp))
+                using (var pen = new Pen(color)) {
+                    g.DrawRectangle(pen, 0, 0, image.Width - 1, image.Height - 1);
                 }
                 return bmp;
             } catch {
@@ -128,15 +129,16 @@ namespace simplechanger {
                             new float[] { r,g,b,0,1 }
                 });
 
-                ImageAttributes imageAttributes = new ImageAttributes();
-                imageAttributes.SetColorMatrix(colorMatrix);
+                using (ImageAttributes imageAttributes = new ImageAttributes()) {
+                    imageAttributes.SetColorMatrix(colorMatrix);
 
-                graph.DrawImage(
-                    bmp,
-                    new Rectangle(0, 0, bmp.Width, bmp.Height),
-                    0, 0, bmp.Width, bmp.Height,
-                    GraphicsUnit.Pixel,
-                    imageAttributes);
+                    graph.DrawImage(
+                        bmp,
+                        new Rectangle(0, 0, bmp.Width, bmp.Height),
+                        0, 0, bmp.Width, bmp.Height,
+                        GraphicsUnit.Pixel,
+                        imageAttributes);
+                }
             }
             return bmp2;
         }

@@ -301,7 +301,7 @@ namespace simplechanger
             {
                 try
                 {
-                    string[] words = line.Split(langSeparator.ToCharArray());
+                    string[] words = line.Split(langSeparator.ToCharArray(), 2);
                     if (words.Count() != 2) continue;
                     words[0] = words[0].Trim();
                     if (DictClass.langDictOrig.ContainsKey(words[0]) && !string.IsNullOrWhiteSpace(words[1]))

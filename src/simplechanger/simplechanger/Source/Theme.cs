@@ -29,12 +29,13 @@ namespace simplechanger
 
         public static Font getFont(Control control)
         {
-            Font font = System.Drawing.SystemFonts.MenuFont;
+            Font menuFont = System.Drawing.SystemFonts.MenuFont;
+            Font font = menuFont;
             try
             {
-                FontStyle fontStyle = System.Drawing.SystemFonts.MenuFont.Style;
+                FontStyle fontStyle = menuFont.Style;
                 if(fontStyle != FontStyle.Bold) fontStyle = FontStyle.Regular;
-                float fontSize = System.Drawing.SystemFonts.MenuFont.SizeInPoints;
+                float fontSize = menuFont.SizeInPoints;
                 if (fontSize < 9f) fontSize = 9f;
                 else if (fontSize > 12f) fontSize = 12f;
                 if (Settings.Default.classicFontStyle)
@@ -50,10 +51,11 @@ namespace simplechanger
                 {
                     font = new Font("Segoe UI", fontSize, fontStyle, System.Drawing.GraphicsUnit.Point);
                 }
+                menuFont.Dispose();
             }
             catch
             {
-                font = System.Drawing.SystemFonts.MenuFont;
+                font = menuFont;
             }
             return font;
         }
@@ -202,10 +204,13 @@ namespace simplechanger
                 e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                 Rectangle V = new Rectangle(e.ImageRectangle.Location, e.ImageRectangle.Size);
                 V.Inflate(-2, -3);
-                e.Graphics.DrawLines(new System.Drawing.Pen(Color.White, 2), new Point[]{
-                new Point(V.Left, V.Bottom - V.Height / 2),
-                new Point(V.Left + V.Width / 3, V.Bottom),
-                new Point(V.Right, V.Top)});
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(Color.White, 2))
+                {
+                    e.Graphics.DrawLines(pen, new Point[]{
+                    new Point(V.Left, V.Bottom - V.Height / 2),
+                    new Point(V.Left + V.Width / 3, V.Bottom),
+                    new Point(V.Right, V.Top)});
+                }
             }
         }
 
