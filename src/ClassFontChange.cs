@@ -208,7 +208,7 @@ namespace simplechanger {
         private static void exportRegistryFile() {
             string FileName = "WindowMetrics.reg";
             string fn = Path.Combine(Application.StartupPath, FileName );
-            string p = @"HKEY_CURRENT_USER\Control Panel\Desktop\WindowMetrics";
+            string p = @"HKEY_CURRENT_USER\" + srcPath;
             if (File.Exists(fn)) {
                 return;
             }

@@ -29,7 +29,7 @@ namespace simplechanger
             Bold
         }
 
-        int rowCount = 6;
+        int rowCount = ClassFontChange.changedFontCount;
 
         bool initOk = false;
 
@@ -156,7 +156,7 @@ namespace simplechanger
             initStatusStrip1();
 
             panelStructArray = new PanelStruct[rowCount];
-            otherStructArray = new OthersStruct[6];
+            otherStructArray = new OthersStruct[ClassFontChange.changedOthersCount];
 
             menuStrip1.CanOverflow = true;
             languagesMenu.Overflow = ToolStripItemOverflow.AsNeeded;
@@ -212,8 +212,8 @@ namespace simplechanger
 
         private void reloadOthersData()
         {
-            RegistryKey rk = Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop\\WindowMetrics");
-            for (int i = 0; i < 6; i++)
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey(ClassFontChange.srcPath);
+            for (int i = 0; i < ClassFontChange.changedOthersCount; i++)
             {
                 int intValue = 0;
                 try
@@ -293,8 +293,8 @@ namespace simplechanger
         {
             try
             {
-                int minSize = 7;
-                int maxSize = 32;
+                int minSize = ClassFontChange.minFontSize;
+                int maxSize = ClassFontChange.maxFontSize;
 
                 for (int i = 0; i < rowCount; i++)
                 {
@@ -363,7 +363,7 @@ namespace simplechanger
 
 
                 maxWidth = 0;
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < ClassFontChange.changedOthersCount; i++)
                 {
                     string lText = LangClass.getTextFromDict(ClassFontChange.keyOthers[i]);
                     otherStructArray[i].Label.Text = lText;
@@ -373,7 +373,7 @@ namespace simplechanger
                     }
                 }
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < ClassFontChange.changedOthersCount; i++)
                 {
                     try
                     {
@@ -391,7 +391,7 @@ namespace simplechanger
         private void makeOthersPanel()
         {
             othersLayoutPanel.Controls.Clear();
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < ClassFontChange.changedOthersCount; i++)
             {
                 addOthersPanelRow(i);
             }
@@ -605,7 +605,7 @@ namespace simplechanger
 
             layoutPanel.ColumnStyles.Add(new ColumnStyle());
 
-            int currentRowCount = layoutPanel == fontLayoutPanel ? rowCount : 6;
+            int currentRowCount = layoutPanel == fontLayoutPanel ? rowCount : ClassFontChange.changedOthersCount;
             
             for (int i = 0; i < currentRowCount; i++)
             {
@@ -791,14 +791,14 @@ namespace simplechanger
                     switch (allFontsEnum)
                     {
                         case AllFontsEnum.Increase:
-                            if (newSize >= 32)
+                            if (newSize >= ClassFontChange.maxFontSize)
                             {
                                 continue;
                             }
                             newSize += 1;
                             break;
                         case AllFontsEnum.Decrease:
-                            if (newSize <= 7)
+                            if (newSize <= ClassFontChange.minFontSize)
                             {
                                 continue;
                             }
@@ -1156,7 +1156,7 @@ namespace simplechanger
 
                     if (ClassFontChange.areYouSure(sb.ToString(), this))
                     {
-                        RegistryKey rk = Registry.CurrentUser.CreateSubKey("Control Panel\\Desktop\\WindowMetrics");
+                        RegistryKey rk = Registry.CurrentUser.CreateSubKey(ClassFontChange.srcPath);
                         for (int i = 0; i < rowCount; i++)
                         {
                             PanelStruct ps = panelStructArray[i];
@@ -1166,7 +1166,7 @@ namespace simplechanger
                             }
                         }
 
-                        for (int i = 0; i < 6; i++)
+                        for (int i = 0; i < ClassFontChange.changedOthersCount; i++)
                         {
                             OthersStruct os = otherStructArray[i];
                             if (os.originalValue != os.UpDown.Value)
@@ -1228,7 +1228,7 @@ namespace simplechanger
                 }
             }
 
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < ClassFontChange.changedOthersCount; i++)
             {
                 OthersStruct os = otherStructArray[i];
                 if (os.originalValue != os.UpDown.Value)

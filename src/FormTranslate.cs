@@ -132,7 +132,7 @@ namespace simplechanger {
 
             foreach(string line in langText.Split(Environment.NewLine.ToCharArray())) {
                 try {
-                    string[] lineArray = line.Split("=".ToCharArray(), 2);
+                    string[] lineArray = line.Split(LangClass.langSeparator.ToCharArray(), 2);
 
                     if(lineArray.Count() != 2) {
                         continue;
@@ -291,7 +291,7 @@ namespace simplechanger {
                     checkRows();
                     saveMenu.Enabled = true;
 
-                    if(savedSettings.currentLanguage == 1000) {
+                    if(savedSettings.currentLanguage == (int)LanguagesEnum.Custom) {
                         saveAndApplyMenu.Enabled = true;
                     }
                 }
@@ -342,7 +342,7 @@ namespace simplechanger {
                     if(editStartValue != dataGridView1[e.ColumnIndex, e.RowIndex].Value.ToString()) {
                         saveMenu.Enabled = true;
 
-                        if(savedSettings.currentLanguage == 1000) {
+                        if(savedSettings.currentLanguage == (int)LanguagesEnum.Custom) {
                             saveAndApplyMenu.Enabled = true;
                         }
                     }
@@ -387,7 +387,7 @@ namespace simplechanger {
                 if(File.Exists(LangClass.languageFileFullPath)) {
                     FileInfo fileInfo = new FileInfo(LangClass.languageFileFullPath);
                     string fileNameOnly = Path.GetFileNameWithoutExtension(LangClass.languageFileFullPath);
-                    string lastModifyDate = fileInfo.LastWriteTime.ToString("yyMMddHHmmss");
+                    string lastModifyDate = fileInfo.LastWriteTime.ToString(Form1.dateTimeToFileNameString);
                     string newName = fileInfo.DirectoryName + "\\" + fileNameOnly + "-" + lastModifyDate + fileInfo.Extension;
                     File.Move(LangClass.languageFileFullPath, newName);
                 }
@@ -597,7 +597,7 @@ namespace simplechanger {
 
                 foreach(string line in lines) {
                     try {
-                        string[] lineArray = line.Split("=".ToCharArray(), 2);
+                        string[] lineArray = line.Split(LangClass.langSeparator.ToCharArray(), 2);
 
                         if(lineArray.Count() != 2) {
                             continue;
@@ -636,7 +636,7 @@ namespace simplechanger {
                 if(importCounter > 0) {
                     saveMenu.Enabled = true;
 
-                    if(savedSettings.currentLanguage == 1000) {
+                    if(savedSettings.currentLanguage == (int)LanguagesEnum.Custom) {
                         saveAndApplyMenu.Enabled = true;
                     }
                 }
