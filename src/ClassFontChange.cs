@@ -81,16 +81,16 @@ namespace simplechanger {
 
 
         public static string getFontFullName(Font font) {
-            string s = ", ";
+            string separator = ", ";
             string result = "";
             try {
                 StringBuilder sb = new StringBuilder();
                 sb.Append(font.Name);
-                sb.Append(s);
+                sb.Append(separator);
                 sb.Append((int)Math.Round(font.SizeInPoints));
                 sb.Append("pt");
                 if (font.Bold) {
-                    sb.Append(s);
+                    sb.Append(separator);
                     sb.Append(LangClass.getTextFromDict("Bold"));
                 }
                 result = sb.ToString();
@@ -124,7 +124,7 @@ namespace simplechanger {
         }
 
         private static List<string> getAllAppNames() {
-            List<string> Result = new List<string>();
+            List<string> result = new List<string>();
             Process[] processlist = Process.GetProcesses();
 
 
@@ -132,7 +132,7 @@ namespace simplechanger {
                 try {
                     string appName = FileVersionInfo.GetVersionInfo(GetExecutablePathAboveVista(process.Id)).ProductName;
                     if (!string.IsNullOrWhiteSpace(appName)) {
-                        Result.Add(appName);
+                        result.Add(appName);
                     }
 
                 } catch {
@@ -140,7 +140,7 @@ namespace simplechanger {
                 }
 
             }
-            return Result;
+            return result;
         }
 
         public static string GetExecutablePathAboveVista(int ProcessId) {
@@ -151,8 +151,7 @@ namespace simplechanger {
                 try {
                     int size = buffer.Capacity;
                     if (QueryFullProcessImageName(hprocess, 0, buffer, ref size)) {
-                        String result = buffer.ToString();
-                        return result;
+                        return buffer.ToString();
                     }
                     lastError = Marshal.GetLastWin32Error();
                 } finally {
@@ -207,9 +206,9 @@ namespace simplechanger {
 
         private static void exportRegistryFile() {
             string FileName = "WindowMetrics.reg";
-            string fn = Path.Combine(Application.StartupPath, FileName );
-            string p = @"HKEY_CURRENT_USER\" + srcPath;
-            if (File.Exists(fn)) {
+            string filePath = Path.Combine(Application.StartupPath, FileName );
+            string keyPath = @"HKEY_CURRENT_USER\" + srcPath;
+            if (File.Exists(filePath)) {
                 return;
             }
             using (Process process = new Process()) {
@@ -218,7 +217,7 @@ namespace simplechanger {
                 process.StartInfo.RedirectStandardOutput = true;
                 process.StartInfo.RedirectStandardError = true;
                 process.StartInfo.CreateNoWindow = true;
-                process.StartInfo.Arguments = @"export """ + p + @""" """ + fn + @""" /y";
+                process.StartInfo.Arguments = @"export """ + keyPath + @""" """ + filePath + @""" /y";
                 process.Start();
                 process.StandardOutput.ReadToEnd();
                 process.StandardError.ReadToEnd();
@@ -288,7 +287,7 @@ namespace simplechanger {
             const int startBold = 16;
             const int startItalic = 20;
             const int startFontName = 28;
-            const int fontNameHossz = 64;
+            const int fontNameLength = 64;
 
             result.lfHeight = BitConverter.ToInt32(byteArray, 0);
 
@@ -321,8 +320,8 @@ namespace simplechanger {
             result.lfPitchAndFamily = byteArray[27];
 
 
-            var fontNameByte = new byte[fontNameHossz];
-            for (int i = 0; i < fontNameHossz; i++) {
+            var fontNameByte = new byte[fontNameLength];
+            for (int i = 0; i < fontNameLength; i++) {
                 fontNameByte[i] = byteArray[i + startFontName];
             }
             result.lfFaceName = Encoding.Unicode.GetString(fontNameByte).TrimEnd('\0');
@@ -339,8 +338,8 @@ namespace simplechanger {
         }
 
         public static byte[] logfontToByteArray (LOGFONT logfont) {
-            int tomb = 92;
-            byte[] result = new byte[tomb];
+            int arrayLength = 92;
+            byte[] result = new byte[arrayLength];
 
             var lfHeightByte = BitConverter.GetBytes(logfont.lfHeight);
             var lfWidthByte = BitConverter.GetBytes(logfont.lfWidth);
@@ -351,7 +350,7 @@ namespace simplechanger {
             const int startBold = 16;
             const int startItalic = 20;
             const int startFontName = 28;
-            const int fontNameHossz = 64;
+            const int fontNameLength = 64;
 
             for (int i = 0; i < 4; i++) {
                 result[i] = lfHeightByte[i];
@@ -377,7 +376,7 @@ namespace simplechanger {
             result[27] = logfont.lfPitchAndFamily;
 
             byte[] lfFaceNameByte = Encoding.Unicode.GetBytes(logfont.lfFaceName);
-            for (int i = 0; i < fontNameHossz; i++) {
+            for (int i = 0; i < fontNameLength; i++) {
                 result[i + startFontName] = 0;
             }
             for (int i = 0; i < lfFaceNameByte.Count(); i++) {

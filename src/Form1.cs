@@ -417,26 +417,26 @@ namespace simplechanger
             label.MouseLeave += new EventHandler(LabelOthers_MouseLeave);
             panel.Controls.Add(label);
 
-            NumericUpDown numbericUpDown = new NumericUpDown();
-            numbericUpDown.Width = 80;
-            numbericUpDown.Location = new Point(label.Location.X + label.Width + 2, 0);
-            numbericUpDown.Tag = currentRowCount;
-            numbericUpDown.Minimum = ClassFontChange.minimumOthers[currentRowCount];
-            numbericUpDown.Maximum = ClassFontChange.maximumOthers[currentRowCount];
-            numbericUpDown.ValueChanged += new EventHandler(UpDown_ValueChanged);
-            panel.Controls.Add(numbericUpDown);
+            NumericUpDown numericUpDown = new NumericUpDown();
+            numericUpDown.Width = 80;
+            numericUpDown.Location = new Point(label.Location.X + label.Width + 2, 0);
+            numericUpDown.Tag = currentRowCount;
+            numericUpDown.Minimum = ClassFontChange.minimumOthers[currentRowCount];
+            numericUpDown.Maximum = ClassFontChange.maximumOthers[currentRowCount];
+            numericUpDown.ValueChanged += new EventHandler(UpDown_ValueChanged);
+            panel.Controls.Add(numericUpDown);
 
             Label label2 = new Label();
             label2.Text = ClassFontChange.minimumOthers[currentRowCount].ToString() + " - " + ClassFontChange.maximumOthers[currentRowCount].ToString();
             label2.AutoSize = true;
-            label2.Location = new Point(numbericUpDown.Location.X + numbericUpDown.Width + 2, 0);
+            label2.Location = new Point(numericUpDown.Location.X + numericUpDown.Width + 2, 0);
             label2.Tag = currentRowCount;
             panel.Controls.Add(label2);
 
             OthersStruct os;
             os.PictureBox = pb;
             os.Label = label;
-            os.UpDown = numbericUpDown;
+            os.UpDown = numericUpDown;
             os.RangeLabel = label2;
             os.originalValue = 0;
             otherStructArray[currentRowCount] = os;
@@ -509,8 +509,8 @@ namespace simplechanger
             label.AutoSize = true;
             label.Location = new Point(36, 0);
             label.Tag = currentRowCount;
-            label.MouseEnter += new EventHandler(FonLabel_MouseEnter);
-            label.MouseLeave += new EventHandler(FonLabel_MouseLeave);
+            label.MouseEnter += new EventHandler(FontLabel_MouseEnter);
+            label.MouseLeave += new EventHandler(FontLabel_MouseLeave);
             panel.Controls.Add(label);
 
             LinkLabel linkLabel = new LinkLabel();
@@ -532,7 +532,7 @@ namespace simplechanger
 
         }
 
-        private void FonLabel_MouseLeave(object sender, EventArgs e)
+        private void FontLabel_MouseLeave(object sender, EventArgs e)
         {
             try
             {
@@ -541,7 +541,7 @@ namespace simplechanger
             catch { }
         }
 
-        private void FonLabel_MouseEnter(object sender, EventArgs e)
+        private void FontLabel_MouseEnter(object sender, EventArgs e)
         {
             try
             {
@@ -679,14 +679,14 @@ namespace simplechanger
             {
                 if (sender == toolStripRefresh)
                 {
-                    string fData = LangClass.getTextFromDict("Reload");
+                    string reloadText = LangClass.getTextFromDict("Reload");
                     if (this.Controls[0] == fontLayoutPanel)
                     {
-                        lbInfo.Text = fData + " - " + fontsMenu.Text;
+                        lbInfo.Text = reloadText + " - " + fontsMenu.Text;
                     }
                     else
                     {
-                        lbInfo.Text = fData + " - " + othersMenu.Text;
+                        lbInfo.Text = reloadText + " - " + othersMenu.Text;
                     }
                 }
                 else if (sender == toolStripDarkLight)
@@ -840,8 +840,8 @@ namespace simplechanger
 
         public static void actionTick()
         {
-            SoundPlayer spl = new SoundPlayer(Resources.actiontick);
-            spl.Play();
+            SoundPlayer soundPlayer = new SoundPlayer(Resources.actiontick);
+            soundPlayer.Play();
         }
 
         private void showActivateInfo()
@@ -961,13 +961,13 @@ namespace simplechanger
             lbActivate.VisitedLinkColor = this.ForeColor;
             lbActivate.ActiveLinkColor = this.ForeColor;
 
-            Dictionary<string, Image> di = savedSettings.darkTheme ? darkImageDict : lightImageDict;
+            Dictionary<string, Image> imageDict = savedSettings.darkTheme ? darkImageDict : lightImageDict;
             foreach (ToolStripDropDownButton item in toolStripDropDownButtonList)
             {
-                item.Image = di[item.Name];
+                item.Image = imageDict[item.Name];
             }
 
-            aboutMenu.Image = di[aboutMenu.Name];
+            aboutMenu.Image = imageDict[aboutMenu.Name];
 
             markChangedItems(ChangedItemsEnum.Both);
         }
@@ -1432,23 +1432,23 @@ namespace simplechanger
             {
                 if (clickedItem is ToolStripMenuItem)
                 {
-                    ToolStripMenuItem ctl = (ToolStripMenuItem)clickedItem;
-                    if (!ctl.HasDropDownItems)
+                    ToolStripMenuItem menuItem = (ToolStripMenuItem)clickedItem;
+                    if (!menuItem.HasDropDownItems)
                     {
-                        ToolStripItem o = ctl;
-                        while (o.OwnerItem != null)
+                        ToolStripItem rootItem = menuItem;
+                        while (rootItem.OwnerItem != null)
                         {
-                            o = o.OwnerItem;
+                            rootItem = rootItem.OwnerItem;
                         }
-                        if (o is ToolStripMenuItem)
+                        if (rootItem is ToolStripMenuItem)
                         {
-                            if (o.Owner is ContextMenuStrip)
+                            if (rootItem.Owner is ContextMenuStrip)
                             {
-                                ((ContextMenuStrip)o.Owner).Close();
+                                ((ContextMenuStrip)rootItem.Owner).Close();
                             }
                             else
                             {
-                                ((ToolStripMenuItem)o).HideDropDown();
+                                ((ToolStripMenuItem)rootItem).HideDropDown();
                             }
                         }
                     }
@@ -1495,9 +1495,9 @@ namespace simplechanger
                 reloadFontsMenu.Enabled = this.Controls[0] == fontLayoutPanel;
                 reloadOthersMenu.Enabled = this.Controls[0] == othersLayoutPanel;
 
-                string fData = LangClass.getTextFromDict("Reload");
-                reloadFontsMenu.Text = fData + " - " + fontsMenu.Text;
-                reloadOthersMenu.Text = fData + " - " + othersMenu.Text;
+                string reloadText = LangClass.getTextFromDict("Reload");
+                reloadFontsMenu.Text = reloadText + " - " + fontsMenu.Text;
+                reloadOthersMenu.Text = reloadText + " - " + othersMenu.Text;
 
                 previewFontsMenu.Enabled = this.Controls[0] == fontLayoutPanel;
                 originalNameMenu.Checked = savedSettings.originalName;
