@@ -11,7 +11,7 @@ using System.IO;
 namespace simplechanger {
 
     public partial class FormTranslate : Form {
-        int imageIndex;
+        int imageIndex = (int)cellIndexEnum.Imnage;
         int origIndex = (int)cellIndexEnum.Original;
         int editIndex = (int)cellIndexEnum.Edit;
         string editStartValue = "";
@@ -53,7 +53,7 @@ namespace simplechanger {
 
         private void centerParent() {
             try {
-                Form parentForm = (Form1)Application.OpenForms["Form1"];
+                Form parentForm = Application.OpenForms["Form1"];
                 Location = new Point(parentForm.Location.X + parentForm.Width / 2 - this.Width / 2, parentForm.Location.Y + parentForm.Height / 2 - this.Height / 2);
             } catch {
             }

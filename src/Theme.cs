@@ -102,9 +102,9 @@ namespace simplechanger
                     control.ForeColor = foreColorLight;
                 }
                 if(control is LinkLabel) {
-                    ((LinkLabel)control as LinkLabel).LinkColor = ((LinkLabel)control as LinkLabel).ForeColor;
-                    ((LinkLabel)control as LinkLabel).ActiveLinkColor = ((LinkLabel)control as LinkLabel).ForeColor;
-                    ((LinkLabel)control as LinkLabel).VisitedLinkColor = ((LinkLabel)control as LinkLabel).ForeColor;
+                    ((LinkLabel)control).LinkColor = control.ForeColor;
+                    ((LinkLabel)control).ActiveLinkColor = control.ForeColor;
+                    ((LinkLabel)control).VisitedLinkColor = control.ForeColor;
                 }
             }
             catch { }
@@ -202,14 +202,14 @@ namespace simplechanger
             {
                 //Make the check mark render white:
                 e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-                Rectangle V = new Rectangle(e.ImageRectangle.Location, e.ImageRectangle.Size);
-                V.Inflate(-2, -3);
+                Rectangle checkRect = new Rectangle(e.ImageRectangle.Location, e.ImageRectangle.Size);
+                checkRect.Inflate(-2, -3);
                 using (System.Drawing.Pen pen = new System.Drawing.Pen(Color.White, 2))
                 {
                     e.Graphics.DrawLines(pen, new Point[]{
-                    new Point(V.Left, V.Bottom - V.Height / 2),
-                    new Point(V.Left + V.Width / 3, V.Bottom),
-                    new Point(V.Right, V.Top)});
+                    new Point(checkRect.Left, checkRect.Bottom - checkRect.Height / 2),
+                    new Point(checkRect.Left + checkRect.Width / 3, checkRect.Bottom),
+                    new Point(checkRect.Right, checkRect.Top)});
                 }
             }
         }
